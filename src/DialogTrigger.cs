@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class DialogTrigger : MonoBehaviour
+{
+    public Dialogue dialogue;
+
+    public void TriggerDialog()
+    {
+        FindObjectOfType<DialogManager>().StartDialogue(dialogue);
+    }
+}
