@@ -56,10 +56,6 @@ public class Scene
         {
             button.SendMessage("OnMouseDown");
         }
-        else
-        {
-            Debug.Log($"nothing to click named '{input}'");
-        }
         cameraMove.SendMessage("Update");
         Input.held.Clear();
         return FormattableString.Invariant($"camera x={cameraMove.transform.position.x:0.00} cursor={(UnityEngine.Cursor.texture != null ? "custom" : "default")} sign='{sign.text.text}' dialog='{(dialogManager.dialogBox.activeSelf ? dialogManager.dialogueText.text : "")}' guard={guard.playing} scene={SceneManager.loaded}");

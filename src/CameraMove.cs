@@ -23,6 +23,7 @@ public class CameraMove : MonoBehaviour
         {
             targetPosition.x += arrowSpeed * Time.deltaTime;
         }
+        targetPosition.x = Mathf.Clamp(targetPosition.x, xMin, xMax);
 
        Vector3 result = Vector3.Lerp(transform.position, targetPosition, moveSpeed);
         result.x = Mathf.Clamp(result.x, xMin, xMax);

@@ -12,6 +12,7 @@ public class SceneTests
             scene.Frame("RightArrow");
         }
         Assert.StartsWith("camera x=2.00 cursor=custom ", scene.Frame("RightArrow"));
+        Assert.StartsWith("camera x=1.80", scene.Frame("LeftArrow"));
     }
 
     [Fact]
